@@ -1,0 +1,26 @@
+using System;
+using System.Reflection;
+
+namespace BepInEx.AssemblyPublicizer
+{
+    /// <summary>
+    /// One overload per flags enum, so types, methods and fields each record their own kind.
+    /// </summary>
+    internal sealed class OriginalAttributesAttribute : Attribute
+    {
+        /// <summary>
+        /// The value is not stored; it stays readable only from the attribute's metadata arguments.
+        /// </summary>
+        public OriginalAttributesAttribute(TypeAttributes c)
+        {
+        }
+
+        public OriginalAttributesAttribute(MethodAttributes c)
+        {
+        }
+
+        public OriginalAttributesAttribute(FieldAttributes c)
+        {
+        }
+    }
+}
