@@ -9,9 +9,9 @@ public class DeserializeLiteralTests
 {
     static readonly byte[] Key = Encoding.ASCII.GetBytes("The sixty-four byte key used by the test to scramble its literal");
 
-    static string DeserializeLiteral(string part, byte[] k, byte[] d) => part == "002"
-        ? Part002::PrivateImplementationDetailsLOkWPANW.Deserialize.DeserializeLiteral(k, d)
-        : Part005::PrivateImplementationDetailsLOkWPANW.Deserialize.DeserializeLiteral(k, d);
+    static string DeserializeLiteral(string part, byte[] key, byte[] data) => part == "002"
+        ? Part002::PrivateImplementationDetailsLOkWPANW.Deserialize.DeserializeLiteral(key, data)
+        : Part005::PrivateImplementationDetailsLOkWPANW.Deserialize.DeserializeLiteral(key, data);
 
     [Theory]
     [InlineData("002")]

@@ -12,16 +12,16 @@ namespace PrivateImplementationDetailsLOkWPANW
     }
 
     /// <summary>
-    /// XORs d in place with a 64-byte repeating key, so callers lose the input; k needs at least 64
-    /// bytes.
+    /// XORs data in place with a 64-byte repeating key, so callers lose the input; key needs at least
+    /// 64 bytes.
     /// </summary>
-    public static string DeserializeLiteral(byte[] k, byte[] d)
+    public static string DeserializeLiteral(byte[] key, byte[] data)
     {
-      for (int index = 0; index < d.Length; ++index)
-        d[index] = (byte) (d[index] ^ k[index % 64]);
-      string lower = Encoding.UTF8.GetString(d);
+      for (int index = 0; index < data.Length; ++index)
+        data[index] = (byte) (data[index] ^ key[index % 64]);
+      string result = Encoding.UTF8.GetString(data);
       // Throws when the end marker is missing.
-      return lower.Substring(0, lower.IndexOf('\uE44F'));
+      return result.Substring(0, result.IndexOf('\uE44F'));
     }
   }
 }

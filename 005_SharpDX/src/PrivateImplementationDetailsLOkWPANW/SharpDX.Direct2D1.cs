@@ -11,15 +11,15 @@ namespace PrivateImplementationDetailsLOkWPANW
         {
         }
 
-        public static string DeserializeLiteral(byte[] k, byte[] d)
+        public static string DeserializeLiteral(byte[] key, byte[] data)
         {
-            for (int i = 0; i < d.Length; ++i)
+            for (int i = 0; i < data.Length; ++i)
             {
-                // Overwrites d in place, so callers lose the scrambled bytes; k needs at least 64
-                // entries or indexing throws.
-                d[i] = (byte)(d[i] ^ k[i % 64]);
+                // Overwrites data in place, so callers lose the scrambled bytes; key needs at least
+                // 64 entries or indexing throws.
+                data[i] = (byte)(data[i] ^ key[i % 64]);
             }
-            string result = Encoding.UTF8.GetString(d);
+            string result = Encoding.UTF8.GetString(data);
             // If the end marker is absent, IndexOf gives -1 and Substring throws
             // ArgumentOutOfRangeException.
             return result.Substring(0, result.IndexOf('\ue44f'));
