@@ -11,15 +11,15 @@ namespace BepInEx.AssemblyPublicizer
         /// <summary>
         /// The value is not stored; it stays readable only from the attribute's metadata arguments.
         /// </summary>
-        public OriginalAttributesAttribute(TypeAttributes c)
+        public OriginalAttributesAttribute(TypeAttributes attributes)
         {
         }
 
-        public OriginalAttributesAttribute(MethodAttributes c)
+        public OriginalAttributesAttribute(MethodAttributes attributes)
         {
         }
 
-        public OriginalAttributesAttribute(FieldAttributes c)
+        public OriginalAttributesAttribute(FieldAttributes attributes)
         {
         }
     }
