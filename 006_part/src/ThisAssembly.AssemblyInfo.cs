@@ -43,7 +43,7 @@ internal sealed class ThisAssembly
     internal const string PublicKeyToken = "625d9537be939091";
 
     /// <summary>
-    /// Настоящая сборка является частью от «SharpDX.DirectSound» пространство имен.
+    /// Root namespace.
     /// </summary>
     internal const string RootNamespace = "SharpDX.DirectSound";
 
